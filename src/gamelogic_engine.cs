@@ -47,7 +47,7 @@ void Update (){
   isShare=false;
   using (AndroidJavaClass jc = new AndroidJavaClass("com.games.apps.main.MainPanelActivity")) {
 	using (AndroidJavaObject jo = jc.GetStatic<AndroidJavaObject>("ctx")) {
-			string str = jo.Call<string>("ShareOption", new object[]{" check it out 'Happy Plumber Puzzle' -http://www.friendlinks.example/links/friendlink.aspx?id="+AppID});
+			jo.Call<string>("ShareOption", new object[]{" check it out 'Happy Plumber Puzzle' -http://www.friendlinks.example/links/friendlink.aspx?id="+AppID});
 		}
 	}
     }
